@@ -82,6 +82,7 @@ public class LoadLevel : MonoBehaviour {
         // Moves on without an advert so a failed request does not leave the player on the loading
         // screen.
         Application.LoadLevel(LoadLevel.levelIndex);
+        this.interstitial.Destroy();
         print("HandleFailedToReceiveAd event received with message: " + args.Message);
     }
 
@@ -96,6 +97,7 @@ public class LoadLevel : MonoBehaviour {
         if (Application.loadedLevel != (LoadLevel.levelIndex)) { 
                 Application.LoadLevel(LoadLevel.levelIndex);
         }
+        this.interstitial.Destroy();
 
         print("HandleAdClosed event received");
     }

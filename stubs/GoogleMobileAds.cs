@@ -75,5 +75,10 @@ namespace GoogleMobileAds.Api
             OnAdOpening?.Invoke(this, EventArgs.Empty);
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
+
+        public void Destroy()
+        {
+            Console.WriteLine("Advert destroyed");
+        }
     }
 }
