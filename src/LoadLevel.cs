@@ -37,22 +37,22 @@ public class LoadLevel : MonoBehaviour {
             //Called when the ad click caused the user to leave the application.
             this.interstitial.OnAdLeavingApplication += HandleOnAdLeavingApplication;
 
-            AdRequest requestI;
+            AdRequest request;
 
             // A stored value of 1 means the player declined personalised adverts, so the request
             // carries "npa" = "1" to ask only for non-personalised ones.
             if (PlayerPrefs.GetInt("gdpr") == 1)
             {
-                requestI = new AdRequest.Builder().AddExtra("npa", "1").Build();
+                request = new AdRequest.Builder().AddExtra("npa", "1").Build();
             }
             else
             {
 
-                requestI = new AdRequest.Builder().Build();
+                request = new AdRequest.Builder().Build();
             }
 
             // Load the interstitial with the request.
-            this.interstitial.LoadAd(requestI);
+            this.interstitial.LoadAd(request);
 
         }
     }
