@@ -94,7 +94,7 @@ public class LoadLevel : MonoBehaviour {
         public void HandleOnAdClosed(object sender, EventArgs args)
    {
         // Loads the target only if it is not already the current scene.
-        if (Application.loadedLevel != (LoadLevel.levelIndex)) { 
+        if (Application.loadedLevel != LoadLevel.levelIndex) { 
                 Application.LoadLevel(LoadLevel.levelIndex);
         }
         this.interstitial.Destroy();
@@ -126,7 +126,7 @@ public class LoadLevel : MonoBehaviour {
     void OnInterstisialsClosed()
     {
 
-        if (Application.loadedLevel != (LoadLevel.levelIndex))
+        if (Application.loadedLevel != LoadLevel.levelIndex)
         {
             Application.LoadLevel(LoadLevel.levelIndex);
         }
